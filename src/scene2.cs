@@ -35,7 +35,6 @@ public class scene2 : MonoBehaviour {
 		// With panel steps of 450 from -981, the range runs -981 to 2169, which is eight
 		// positions.
 		if (selection_panel.transform.localPosition.x > -981f) {
-			Config._Button_Enable ("right_button", true);
 			float x_pos = selection_panel.transform.localPosition.x - 450f; 
 			Config._Move (selection_panel,x_pos,-11,0.5f);
 			StartCoroutine(Button_Active(true));
@@ -51,7 +50,6 @@ public class scene2 : MonoBehaviour {
 		Button_Deactive (false);
 		Config._Particle_Mode ("glow (1)", 1);
 		if (selection_panel.transform.localPosition.x < 2169f) {
-			Config._Button_Enable ("left_button", true);
 			float x_pos = selection_panel.transform.localPosition.x + 450f; 
 			Config._Move (selection_panel,x_pos,-11,0.5f);
 			StartCoroutine(Button_Active(true));
