@@ -12,9 +12,7 @@ public  class JallyEffect : MonoBehaviour
            // Ping-pong between the start scale and scale plus offset gives an endless squash;
            // defaults add -0.15 x and +0.2 y.
            iTween.ScaleTo(gameObject, iTween.Hash("x", gameObject.transform.localScale.x + ScaleEffectX,"y", gameObject.transform.localScale.y + ScaleEffectY,"time",time, "easeType",iTween.EaseType.easeInOutBounce,"looptype",iTween.LoopType.pingPong));
-            // The z target adds to the scale's z, not the rotation, so with z scale 1 and
-            // RotateEffectZ 0 it swings to 1 degree.
-            iTween.RotateTo(gameObject, iTween.Hash("z",gameObject.transform.localScale.z+RotateEffectZ,"time",time, "easeType",iTween.EaseType.easeInOutBack,"looptype",iTween.LoopType.pingPong));
+            iTween.RotateTo(gameObject, iTween.Hash("z",gameObject.transform.eulerAngles.z+RotateEffectZ,"time",time, "easeType",iTween.EaseType.easeInOutBack,"looptype",iTween.LoopType.pingPong));
           
           
       }

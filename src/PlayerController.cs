@@ -48,11 +48,7 @@ public class PlayerController : MonoBehaviour {
 
 
 	private bool follow;
-	/// <summary>
-	/// Unity does not call this name on its own, so follow is only set when something else invokes
-	/// it.
-	/// </summary>
-	void OnMouseDown1() {
+	void OnMouseDown() {
 		follow = true;
 	}
 	

@@ -21,7 +21,7 @@ public class matching_script : MonoBehaviour {
 		
 		if (col.gameObject.tag == "player") {
 				torvatro.Config.play_sound("ow (1)",1);
-				particle1.transform.position = gameObject.transform.position;
+				particle2.transform.position = gameObject.transform.position;
 				torvatro.Config._Particle_Mode (particle2, 1);
 			// Each hit takes 0.25, so a full bar of 1 empties after four hits.
 			if (GameObject.Find ("power1").GetComponent<Image> ().fillAmount > 0) {
@@ -55,7 +55,7 @@ public class matching_script : MonoBehaviour {
 			torvatro.Config.play_sound("clap (1)",1);
 			torvatro.Config.play_sound ("nice (1)", 1);
 
-			particle2.transform.position = gameObject.transform.position;
+			particle1.transform.position = gameObject.transform.position;
 			torvatro.Config._Particle_Mode (particle1, 1);
 		
 		

@@ -110,7 +110,7 @@ public class scene5_country_selection : MonoBehaviour {
 	}
 	public void Back_Thread(){
 		if (Thread_Number > 1) {
-			Config._Particle_Mode ("glow",1);
+			Config._Particle_Mode ("glow1",1);
 			Config.play_sound ("button_coming (1)",1);
 
 			Thread_Number--;

@@ -325,6 +325,7 @@ public class BuildTests : SceneTest {
 		for (int i = 0; i < 7; i++) {
 			Engine.Send (choices.gameObject, back);
 		}
+		Assert.True (Playing ("glow1"));
 		Assert.Equal (3, manager.Country_Selected + manager.Bg_Selected + manager.Lengths_Selected);
 	}
 

@@ -55,7 +55,7 @@ public class FlightTests : SceneTest {
 		camera.gameObject.AddComponent<CompleteCameraController> ().player = player.gameObject;
 		Engine.Frame (Tick);
 		Near (-3, -3, player.line1.GetPosition (0));
-		Engine.Send (player.gameObject, "OnMouseDown1");
+		Engine.Send (player.gameObject, "OnMouseDown");
 		Point (1, 1);
 		Engine.Frame (Tick);
 		Near (1, 1, player.transform.position);
@@ -137,6 +137,7 @@ public class FlightTests : SceneTest {
 			Assert.Equal (1 - 0.25f * i, Get<Image> ("power2").fillAmount);
 		}
 		Assert.True (Animating ("box_win") && Playing ("particle1"));
+		Near (4, 4, fight.particle1.transform.position);
 		Assert.Equal (ads + 1, DorbeVan.unityAds);
 		Engine.Run (0.6f);
 		Assert.Null (fight.Enemy.GetComponent<Enemies> ());
@@ -147,7 +148,8 @@ public class FlightTests : SceneTest {
 		for (int i = 0; i < 4; i++) {
 			Engine.Send (fight.gameObject, "OnTriggerEnter2D", player);
 		}
-		Assert.True (Animating ("box_lose") && Playing ("losing_sound (1)"));
+		Assert.True (Animating ("box_lose") && Playing ("losing_sound (1)") && Playing ("particle2"));
+		Near (4, 4, fight.particle2.transform.position);
 		Engine.Frame (Tick);
 		Assert.Null (fight.Player.GetComponent<PlayerController> ());
 		Assert.Null (GameObject.Find ("line1"));

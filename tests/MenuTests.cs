@@ -116,6 +116,8 @@ public class MenuTests : SceneTest {
 	[Fact]
 	public void EffectsSwingBackAndForthWithoutEnd () {
 		JallyEffect jelly = Add<JallyEffect> ("play");
+		jelly.RotateEffectZ = 10;
+		jelly.transform.eulerAngles = new Vector3 (0, 0, 30);
 		Add<LeftArrowEffect> ("arrow", 1, 0);
 		Engine.Run (31 * Tick);
 		Near (1.2f, 0, GameObject.Find ("arrow").transform.position);
@@ -123,7 +125,7 @@ public class MenuTests : SceneTest {
 		Near (1, 0, GameObject.Find ("arrow").transform.position);
 		Engine.Run (120 * Tick);
 		Near (new Vector3 (0.85f, 1.2f, 1), jelly.transform.localScale);
-		Angle (1, jelly.transform.eulerAngles.z);
+		Angle (40, jelly.transform.eulerAngles.z);
 		Engine.Run (180 * Tick);
 		Near (new Vector3 (1, 1, 1), jelly.transform.localScale);
 	}
