@@ -28,7 +28,7 @@ public class Drag1 : MonoBehaviour
 		cutter_anime.GetComponent<Animator> ().enabled = true;
 		curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint);
-		GameObject.Find("saw").transform.position = curPosition;
+		GameObject.Find("saw").transform.position = new Vector3(curPosition.x,curPosition.y,0);
 		Cursor.visible = true;
 		if (ActionDownEvent != null) {
 			ActionDownEvent ();

@@ -26,6 +26,7 @@ public class Drag_Config : MonoBehaviour
     public GameObject On_Sprite_Up;
     public GameObject Off_Sprite_Up;
     public GameObject[] Rects;
+    private bool matchLit;
 
 
     private void OnMouseDown()
@@ -138,8 +139,8 @@ public class Drag_Config : MonoBehaviour
             }
             else
             {
-                // Leaving all areas stops only Rects[3]; animations in Rects[1] and Rects[2] keep
-                // running.
+                torvatro.Config._Animation_Enable(Rects[1], false);
+                torvatro.Config._Animation_Enable(Rects[2], false);
                 torvatro.Config._Animation_Enable(Rects[3], false);
             }
 
@@ -149,10 +150,10 @@ public class Drag_Config : MonoBehaviour
         {
             // Holds the match on a narrow vertical track; z is forced to 0.
             gameObject.transform.position = new Vector3(Mathf.Clamp(gameObject.transform.position.x, 2.06f, 2.07f), Mathf.Clamp(gameObject.transform.position.y, -3.26f, -0.86f), 0f);
-            // Each drag frame below -3 starts another run of this sequence, so sounds and moves
-            // can repeat until the match is deactivated.
-            if (gameObject.transform.position.y < -3f)
+            // The first drag frame below -3 lights the match; later frames only hold it on its track.
+            if (gameObject.transform.position.y < -3f && !matchLit)
             {
+                matchLit = true;
                 torvatro.Config.play_sound("fire (1)", 1);
                 torvatro.Config._Sprite_Renderer_Enable("black-layer", false);
                 torvatro.Config._Sprite_Renderer_Enable("match", false);

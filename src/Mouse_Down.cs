@@ -14,6 +14,7 @@ public class Mouse_Down : MonoBehaviour {
 	public event System.Action ActionDownEvent;
 	public event System.Action ActionMoveEvent;
 	public event System.Action ActionUpEvent;
+	bool pressed;
 	void Start () {
 	}
 	
@@ -43,14 +44,15 @@ public class Mouse_Down : MonoBehaviour {
 			Config._change_layer ("hand2", -11);
 		}
 		if (gameObject.transform.name == "tool4") {
+			pressed = true;
 			Config.play_sound ("tracing_sound (1)", 1);
 			Config._change_layer ("hand3", -11);
-			// tool4 tilts first and starts its animation only after the 0.5 second rotation has
-			// finished.
+			// tool4 tilts first and starts its animation after the 0.5 second rotation has
+			// finished, if it is still held.
 			Config.Rotate_To (gameObject, 130, 0.5f);
 			yield return new WaitForSeconds (0.5f);
 			Debug.Log ("tool4 down");
-			Config._Animation_Enable (gameObject, true);
+			Config._Animation_Enable (gameObject, pressed);
 		}
 		if (gameObject.transform.name == "next_button") {
 			Config.play_sound ("van (1)", 1);
@@ -72,6 +74,7 @@ public class Mouse_Down : MonoBehaviour {
 			Config._Animation_Enable (gameObject, false);
 		}
 		if (gameObject.transform.name == "tool4") {
+			pressed = false;
 			Config.play_sound ("tracing_sound (1)", 0);
 			Debug.Log ("tool4 up");
 			Config._Animation_Enable ("tool4", false);

@@ -17,11 +17,10 @@ public class scene5_country_selection : MonoBehaviour {
 			GameObject.Find ("Kite_Parts").transform.position = new Vector3 (10,10,0);
 		}
 		Camera.main.aspect = 1.5f;
-		// Counters restart at 1 on each load. GameManager values change only when a button is
-		// pressed.
-		Flag_Number = 1;
-		Bg_Number = 1;
-		Thread_Number= 1;
+		// Counters and the stored choices restart at 1 on each load, so both count from the same base.
+		Flag_Number = GameManager.Instance.Country_Selected = 1;
+		Bg_Number = GameManager.Instance.Bg_Selected = 1;
+		Thread_Number= GameManager.Instance.Lengths_Selected = 1;
 	}
 	
 	// Update is called once per frame

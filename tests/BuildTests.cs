@@ -131,7 +131,7 @@ public class BuildTests : SceneTest {
 		handle.cutter_anime.GetComponent<Animator> ().enabled = false;
 		Point (2, 1);
 		Engine.Send (handle.gameObject, "OnMouseDown");
-		Near (new Vector3 (2, 1, -10), saw.transform.position);
+		Near (2, 1, saw.transform.position);
 		Assert.True (Animating ("cutter") && Playing ("cutter (1)"));
 		Point (3, -1);
 		Engine.Send (handle.gameObject, "OnMouseDrag");
@@ -234,8 +234,11 @@ public class BuildTests : SceneTest {
 		Assert.True (Animating ("tool4"));
 		Engine.Send (tools [2], "OnMouseUp");
 		Assert.False (Animating ("tool4"));
+		Engine.Send (tools [2], "OnMouseDown");
+		Engine.Send (tools [2], "OnMouseUp");
 		Engine.Run (0.7f);
 		Angle (0, tools [2].transform.eulerAngles.z);
+		Assert.False (Animating ("tool4"));
 	}
 
 	[Fact]
@@ -307,10 +310,10 @@ public class BuildTests : SceneTest {
 		choices.Flag_Anime = Add<Animator> ("flag").gameObject;
 		choices.Bg_Anime = Add<Animator> ("bg").gameObject;
 		choices.Thread_Anime = Add<Animator> ("thread").gameObject;
+		GameManager manager = GameManager.Instance;
+		manager.Country_Selected = manager.Bg_Selected = manager.Lengths_Selected = 3;
 		Engine.Frame (Tick);
 		Near (10, 10, parts.transform.position);
-		GameManager manager = GameManager.Instance;
-		manager.Country_Selected = manager.Bg_Selected = manager.Lengths_Selected = 1;
 		Get<Animator> (anime).enabled = false;
 		Get<Animator> (anime).Play ("pop");
 		Engine.Send (choices.gameObject, next);

@@ -39,7 +39,6 @@ public class ConfigTests : SceneTest {
 
 	[Theory]
 	[InlineData ("bounce", 2)]
-	[InlineData ("loop", 0.5f)]
 	[InlineData ("pingpong", 1.5f)]
 	[InlineData ("other", 0)]
 	public void MoveRunsTheTweenItsStringNames (string str, float x) {

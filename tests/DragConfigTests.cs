@@ -63,7 +63,7 @@ public class DragConfigTests : SceneTest {
 		DragTo (cleaner, 10, 0);
 		Assert.True (On (face) && On (chin) && !On (cheek));
 		DragTo (cleaner, -5, -5);
-		Assert.True (On (face) && !On (chin));
+		Assert.False (On (face) || On (chin));
 		Drag_Config shampoo = Press ("down", null, cheek);
 		DragTo (shampoo, 0, 0.5f);
 		Assert.True (Animating ("shampo_layer") && shampoo.GetComponent<SpriteRenderer> ().enabled);
@@ -92,6 +92,7 @@ public class DragConfigTests : SceneTest {
 		Assert.False (Shown ("black-layer") || Shown ("match"));
 		Engine.Run (1.4f);
 		Assert.True (Shown ("fire2") && Playing ("yee (2)") && Playing ("Gud"));
+		DragTo (match, 2, -9);
 		Engine.Run (2.1f);
 		Near (4, 0, GameObject.Find ("character1").transform.position);
 		Assert.False (Shown ("character1"));

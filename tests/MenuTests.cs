@@ -133,12 +133,12 @@ public class MenuTests : SceneTest {
 	[Fact]
 	public void MusicSurvivesASceneLoad () {
 		BgSoundScript music = Add<BgSoundScript> ("music");
-		new GameObject ("title");
 		Engine.Frame (Tick);
+		Add<BgSoundScript> ("copy");
 		SceneManager.LoadScene (1);
 		Engine.Frame (Tick);
 		Assert.Same (music.gameObject, GameObject.Find ("music"));
-		Assert.Null (GameObject.Find ("title"));
+		Assert.Null (GameObject.Find ("copy"));
 		Object.Destroy (music.gameObject);
 		Engine.Frame (0);
 	}

@@ -94,9 +94,7 @@ public class Config : MonoBehaviour
 	}
 	
 	public static void _Move(GameObject ob, GameObject pos, float time){
-		// Unlike the name-based overloads, this treats the target's world position as a local
-		// position, so the two agree only when the object's parent sits at the origin.
-		iTween.MoveTo(ob,iTween.Hash("position",pos.transform.position,"easeType",iTween.EaseType.linear,"time",time,"islocal",true));
+		iTween.MoveTo(ob,iTween.Hash("position",pos.transform.position,"easeType",iTween.EaseType.linear,"time",time));
 	}
 	
 	public static void _Move(string ob, GameObject pos, float time, string str){
@@ -218,9 +216,7 @@ public class Config : MonoBehaviour
 	}
 	
 	public static void _Rotation_Z_Angle(GameObject ob, string rotation, float time){
-		// This is a move tween given a rotation key, and it reads a quaternion component rather
-		// than an angle in degrees.
-		iTween.MoveTo(ob, iTween.Hash("rotation",GameObject.Find(rotation).transform.rotation.z,"easeType",iTween.EaseType.linear,"time",time));
+		iTween.RotateTo(ob, iTween.Hash("z",GameObject.Find(rotation).transform.eulerAngles.z,"easeType",iTween.EaseType.linear,"time",time));
 	}
 
 	/*Sprite Renderer*/
