@@ -44,7 +44,7 @@ public class Drag_Config : MonoBehaviour
         GameManager.Instance.is_old_layer = gameObject.GetComponent<SpriteRenderer>().sortingOrder;
         // Raises the item above the scene while it is dragged; the old order is restored on
         // release.
-        gameObject.GetComponent<SpriteRenderer>().sortingOrder = (100);
+        gameObject.GetComponent<SpriteRenderer>().sortingOrder = 100;
         
         if (Off_Sprite_Down)
         {
@@ -196,7 +196,7 @@ public class Drag_Config : MonoBehaviour
                         {
                             torvatro.Config._Animation_Enable("shampo_layer", true);
                             torvatro.Config._Sprite_Renderer_Enable(gameObject, true);
-                            torvatro.Config._change_layer("hand",(-11));
+                            torvatro.Config._change_layer("hand",-11);
 
                         }
                         else

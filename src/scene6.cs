@@ -36,7 +36,7 @@ public class scene6 : MonoBehaviour {
 		// Snaps the shown group back to "<group>_back_pos" and removes any running iTween;
 		// otherwise an unfinished move would carry a child back out.
 		for(int i=0;i<GameObject.Find(object_in).transform.childCount;i++){
-			(GameObject.Find (object_in)).transform.GetChild (i).transform.position = (GameObject.Find (object_in + "_back_pos")).transform.position;
+			GameObject.Find (object_in).transform.GetChild (i).transform.position = GameObject.Find (object_in + "_back_pos").transform.position;
 			if (GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ()) {
 				Destroy(GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ());
 			}
@@ -55,7 +55,7 @@ public class scene6 : MonoBehaviour {
 		torvatro.Config.play_sound ("air (1)",1);
 
 		for(int i=0;i<GameObject.Find(object_in).transform.childCount;i++){
-			(GameObject.Find (object_in)).transform.GetChild (i).transform.position = (GameObject.Find (object_in + "_back_pos")).transform.position;
+			GameObject.Find (object_in).transform.GetChild (i).transform.position = GameObject.Find (object_in + "_back_pos").transform.position;
 			if (GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ()) {
 				Destroy(GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ());
 			}
@@ -72,7 +72,7 @@ public class scene6 : MonoBehaviour {
 		torvatro.Config.play_sound ("air (1)",1);
 
 		for(int i=0;i<GameObject.Find(object_in).transform.childCount;i++){
-			(GameObject.Find (object_in)).transform.GetChild (i).transform.position = (GameObject.Find (object_in + "_back_pos")).transform.position;
+			GameObject.Find (object_in).transform.GetChild (i).transform.position = GameObject.Find (object_in + "_back_pos").transform.position;
 			if (GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ()) {
 				Destroy(GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ());
 			}
@@ -89,7 +89,7 @@ public class scene6 : MonoBehaviour {
 		torvatro.Config.play_sound ("air (1)",1);
 
 		for(int i=0;i<GameObject.Find(object_in).transform.childCount;i++){
-			(GameObject.Find (object_in)).transform.GetChild (i).transform.position = (GameObject.Find (object_in + "_back_pos")).transform.position;
+			GameObject.Find (object_in).transform.GetChild (i).transform.position = GameObject.Find (object_in + "_back_pos").transform.position;
 			if (GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ()) {
 				Destroy(GameObject.Find (object_in).transform.GetChild (i).gameObject.GetComponent<iTween> ());
 			}
